@@ -1,0 +1,7 @@
+/// <summary>
+/// Graphics quality setting; high by default.
+/// </summary>
+public static class QualitySetting
+{
+    public static bool IsHighQuality = true;
+}
