@@ -30,11 +30,6 @@ public class SpawnPool : MonoBehaviour
         PoolManager.Pools[poolName] = this;
     }
 
-    public Transform Spawn(string prefabName)
-    {
-        return Spawn(prefabName, transform);
-    }
-
     /// <summary>
     /// Reuses a despawned instance of that prefab, or instantiates the prefab; parents the
     /// instance, activates it and returns it.
