@@ -13,11 +13,6 @@ public class BlackBGControl : MonoSingletonBase<BlackBGControl>
     public float alpha;
 
     /// <summary>
-    /// The depth the background was last shown at.
-    /// </summary>
-    public int Depth { get; private set; }
-
-    /// <summary>
     /// Shows the background at depth 19, fading to alpha 0.5 over 0.3 s, with the Dialog layer.
     /// </summary>
     public void ShowBlackBG()
@@ -30,7 +25,6 @@ public class BlackBGControl : MonoSingletonBase<BlackBGControl>
     /// </summary>
     public void ShowBlackBG(int depth, float seconds, float alpha, EventLayer layer)
     {
-        Depth = depth;
         gameObject.SetActive(true);
         HOTween.Kill(this);
         HOTween.To(this, seconds, new TweenParms().Prop("alpha", alpha));
