@@ -6,22 +6,8 @@ namespace PayBuild
     /// <summary>
     /// Pays through the carrier billing SDK.
     /// </summary>
-    public class PayBuildPayManage
+    public class PayBuildPayManage : SingletonBase<PayBuildPayManage>
     {
-        private static PayBuildPayManage _Instance;
-
-        public static PayBuildPayManage Instance
-        {
-            get
-            {
-                if (_Instance == null)
-                {
-                    _Instance = new PayBuildPayManage();
-                }
-                return _Instance;
-            }
-        }
-
         /// <summary>
         /// Looks up the pay code of payId in PayBuildPayCodeData and asks the SDK to pay it;
         /// callBack gets "Success" when paid, else "Fail".
