@@ -8,17 +8,12 @@ namespace DG.Tweening;
 public enum Ease
 {
     Linear,
-    OutElastic,
-    OutBack,
-    InBack,
-    OutQuad
+    OutElastic
 }
 
 public enum LoopType
 {
-    Restart,
-    Yoyo,
-    Incremental
+    Restart
 }
 
 public delegate void TweenCallback();

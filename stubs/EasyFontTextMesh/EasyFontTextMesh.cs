@@ -7,8 +7,8 @@ public class EasyFontTextMesh : MonoBehaviour
     public string text { get; set; } = "";
     public Color FontColorTop { get; set; } = Color.white;
     public Color FontColorBottom { get; set; } = Color.white;
-    public Color OutlineColor { get; set; } = Color.black;
-    public Color ShadowColor { get; set; } = Color.black;
+    public Color OutlineColor { get; set; }
+    public Color ShadowColor { get; set; }
     public bool EnableShadow { get; set; }
     public bool EnableOutline { get; set; }
 }

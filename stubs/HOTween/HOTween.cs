@@ -10,16 +10,13 @@ namespace Holoville.HOTween;
 
 public enum EaseType
 {
-    Linear,
     EaseOutBounce,
     EaseInExpo,
     EaseInQuint,
     EaseOutBack,
     EaseInBack,
     EaseOutElastic,
-    EaseInOutBack,
-    EaseOutQuad,
-    EaseInQuad
+    EaseInOutBack
 }
 
 /// <summary>

@@ -42,15 +42,5 @@ public class AudioSource : Behaviour
     /// </summary>
     public readonly List<AudioClip> played = new List<AudioClip>();
 
-    public AudioClip clip { get; set; }
-
-    public bool isPlaying { get; private set; }
-
-    public void Play()
-    {
-        played.Add(clip);
-        isPlaying = true;
-    }
-
     public void PlayOneShot(AudioClip clip) => played.Add(clip);
 }

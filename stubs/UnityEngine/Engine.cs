@@ -90,7 +90,6 @@ public static class Application
 public static class Debug
 {
     public static void Log(object message) => Console.WriteLine(message);
-    public static void LogWarning(object message) => Console.WriteLine("Warning: " + message);
     public static void LogError(object message) => Console.WriteLine("Error: " + message);
 }
 
@@ -119,11 +118,7 @@ public static class PlayerPrefs
 
     public static int GetInt(string key, int defaultValue = 0) => Get(key, defaultValue);
     public static void SetInt(string key, int value) => values[key] = value;
-    public static float GetFloat(string key, float defaultValue = 0) => Get(key, defaultValue);
-    public static void SetFloat(string key, float value) => values[key] = value;
     public static string GetString(string key, string defaultValue = "") => Get(key, defaultValue);
     public static void SetString(string key, string value) => values[key] = value;
-    public static bool HasKey(string key) => values.ContainsKey(key);
-    public static void DeleteKey(string key) => values.Remove(key);
     public static void Save() { }
 }

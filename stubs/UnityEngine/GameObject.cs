@@ -14,10 +14,6 @@ public class GameObject : Object
     internal readonly List<Component> components = new List<Component>();
     bool active = true;
 
-    public GameObject() : this("New Game Object")
-    {
-    }
-
     public GameObject(string name)
     {
         this.name = name;
@@ -95,22 +91,6 @@ public class GameObject : Object
             }
         }
         return default(T);
-    }
-
-    /// <summary>
-    /// Depth first over this GameObject and its children, active GameObjects only.
-    /// </summary>
-    public T GetComponentInChildren<T>()
-    {
-        T found = activeInHierarchy ? GetComponent<T>() : default(T);
-        foreach (Transform child in transform)
-        {
-            if (found == null)
-            {
-                found = child.gameObject.GetComponentInChildren<T>();
-            }
-        }
-        return found;
     }
 
     /// <summary>

@@ -24,8 +24,6 @@ public struct Vector3
     public static Vector3 zero => new Vector3(0, 0, 0);
     public static Vector3 one => new Vector3(1, 1, 1);
     public static Vector3 back => new Vector3(0, 0, -1);
-    public static Vector3 forward => new Vector3(0, 0, 1);
-    public static Vector3 up => new Vector3(0, 1, 0);
 
     public float magnitude => (float)Math.Sqrt(x * x + y * y + z * z);
 
@@ -85,8 +83,6 @@ public struct Color
     }
 
     public static Color white => new Color(1, 1, 1, 1);
-    public static Color black => new Color(0, 0, 0, 1);
-    public static Color clear => new Color(0, 0, 0, 0);
 
     public static Color Lerp(Color a, Color b, float t)
     {
@@ -105,7 +101,5 @@ public struct Color
 public static class Mathf
 {
     public static float Min(float a, float b) => a < b ? a : b;
-    public static float Max(float a, float b) => a > b ? a : b;
-    public static float Abs(float f) => Math.Abs(f);
     public static float Clamp01(float value) => value < 0 ? 0 : value > 1 ? 1 : value;
 }

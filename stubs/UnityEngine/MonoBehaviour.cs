@@ -14,7 +14,6 @@ public class Component : Object
     public string tag { get => gameObject.tag; set => gameObject.tag = value; }
     public override string name { get => gameObject.name; set => gameObject.name = value; }
     public T GetComponent<T>() => gameObject.GetComponent<T>();
-    public T GetComponentInChildren<T>() => gameObject.GetComponentInChildren<T>();
     public bool CompareTag(string tag) => gameObject.CompareTag(tag);
     public void SendMessage(string methodName) => gameObject.SendMessage(methodName);
     public void SendMessage(string methodName, object value) => gameObject.SendMessage(methodName, value);
@@ -121,6 +120,4 @@ public class MonoBehaviour : Behaviour
     {
         Host.invokes.Add(new Host.PendingInvoke { owner = this, methodName = methodName, at = Time.time + time, frame = Time.frameCount });
     }
-
-    public void CancelInvoke() => Host.invokes.RemoveAll(i => i.owner == this);
 }

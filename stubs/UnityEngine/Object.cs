@@ -36,7 +36,7 @@ public class Object
 
     /// <summary>
     /// Clones the GameObject tree of a GameObject or Component (tags, active states, components
-    /// with their public and [SerializeField] fields). References into the tree point to the
+    /// with their public fields). References into the tree point to the
     /// clones. Returns the clone of the original.
     /// </summary>
     public static Object Instantiate(Object original)
@@ -96,8 +96,7 @@ public class Object
         {
             foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
             {
-                bool serialized = f.IsPublic || f.IsDefined(typeof(SerializeField), false);
-                if (serialized && !f.IsInitOnly && !typeof(Delegate).IsAssignableFrom(f.FieldType))
+                if (f.IsPublic && !f.IsInitOnly && !typeof(Delegate).IsAssignableFrom(f.FieldType))
                 {
                     f.SetValue(to, Remap(f.GetValue(from), map));
                 }

@@ -55,8 +55,6 @@ public class Transform : Component, IEnumerable
 
     public Transform FindChild(string name) => children.Find(c => c.name == name);
 
-    public Transform Find(string name) => FindChild(name);
-
     public void Translate(Vector3 translation) => localPosition += translation;
 
     public IEnumerator GetEnumerator() => children.ToArray().GetEnumerator();

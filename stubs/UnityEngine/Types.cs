@@ -63,11 +63,6 @@ public sealed class HideInInspector : Attribute
 {
 }
 
-[AttributeUsage(AttributeTargets.Field)]
-public sealed class SerializeField : Attribute
-{
-}
-
 [AttributeUsage(AttributeTargets.Class)]
 public sealed class AddComponentMenu : Attribute
 {
