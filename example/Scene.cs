@@ -82,19 +82,27 @@ public static class Scene
     }
 
     /// <summary>
-    /// Gives each public field that takes a particle system, an animation, a text, a sprite or an
-    /// object a child of that name holding one, as the prefab in the editor does.
+    /// Gives each public field that takes an object, a transform, a component or particle systems
+    /// a child of that name holding one, as the prefab in the editor does.
     /// </summary>
-    static void Wire(Component script)
+    public static void Wire(Component script)
     {
         foreach (FieldInfo field in script.GetType().GetFields())
         {
             Type type = field.FieldType;
+            if (field.IsStatic)
+            {
+                continue;
+            }
             if (type == typeof(GameObject))
             {
                 field.SetValue(script, Child(script.gameObject, field.Name));
             }
-            else if (type == typeof(ParticleSystem) || type == typeof(Animation) || type == typeof(EasyFontTextMesh) || type == typeof(tk2dSprite))
+            else if (type == typeof(Transform))
+            {
+                field.SetValue(script, Child(script.gameObject, field.Name).transform);
+            }
+            else if (typeof(Component).IsAssignableFrom(type))
             {
                 MethodInfo add = typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(type);
                 field.SetValue(script, add.Invoke(Child(script.gameObject, field.Name), null));

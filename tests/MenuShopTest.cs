@@ -1,5 +1,3 @@
-using System;
-using System.Reflection;
 using Analytics;
 using CarrierBilling;
 using UnityEngine;
@@ -8,25 +6,14 @@ using Xunit;
 static class MenuKit
 {
     /// <summary>
-    /// Gives each public object field a child of that name holding one, as the prefab does.
+    /// A box or item wired as its prefab is, awoken only then.
     /// </summary>
     public static T Make<T>() where T : Component
     {
         var go = new GameObject(typeof(T).Name);
         go.SetActive(false);
         T c = go.AddComponent<T>();
-        foreach (FieldInfo f in typeof(T).GetFields())
-        {
-            Type t = f.FieldType;
-            if (f.IsStatic || !typeof(UnityEngine.Object).IsAssignableFrom(t))
-            {
-                continue;
-            }
-            var child = new GameObject(f.Name);
-            child.transform.parent = go.transform;
-            f.SetValue(c, t == typeof(GameObject) ? child : t == typeof(Transform) ? child.transform
-                : typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(t).Invoke(child, null));
-        }
+        Scene.Wire(c);
         go.SetActive(true);
         return c;
     }
