@@ -41,7 +41,6 @@ public class CreateItemGroupManage : MonoSingletonBase<CreateItemGroupManage>
         int count = ItemGroupData.Instance.GetDifficultyTypeCount(FirstGroupId);
         ItemGroup group = itemGroupPool.Spawn("ItemGroup", transform).GetComponent<ItemGroup>();
         group.transform.localPosition = new Vector3(0, 0, nextGroupPosZ);
-        group.isItemGroupFinishReset = false;
         group.Init(FirstGroupId + Random.Range(0, count));
         nextGroupPosZ += group.itemGroupLength;
         itemGroupList.Add(group);
