@@ -9,6 +9,10 @@ public class CursorFlash : MonoBehaviour
         Cursor.color = new Color(211.0f/255.0f, 184f/255.0f, 28/255.0f,0);
         FlashToShow();
     }
+    void OnDisable()
+    {
+        HOTween.Kill(Cursor);
+    }
     private void FlashToShow()
     {
         HOTween.To(Cursor, 0.8f, new TweenParms().Prop("color", new Color(211.0f / 255.0f, 184f / 255.0f, 28 / 255.0f, 1)).OnComplete(FlashToHide));

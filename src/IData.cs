@@ -29,8 +29,7 @@ public class IData
         {
             if (array[i][0] == "\n" || array[i][0] == string.Empty)
             {
-                Row--;
-                DataRow = Row - 1;
+                DataRow--;
             }
             else 
             {

@@ -40,7 +40,7 @@ public class JellyEffect : MonoBehaviour
 		{
 				// Reset first, so the shake starts from OriScale, not a mid-shake scale.
 				this.transform.localScale = OriScale;
-				// -1 loops forever. StopJellyEffect kills this id, which same-named objects share.
+				// -1 loops forever. StopJellyEffect kills the tweens on this transform.
 				this.transform.DOShakeScale (Duration, Strenth, Vibrato, Randomness)
 						.SetEase (TweenEaseType)
 						.SetId ("JellyEffect" + this.gameObject.name)
@@ -53,6 +53,6 @@ public class JellyEffect : MonoBehaviour
 		private void StopJellyEffect ()
 		{
 				this.transform.localScale = OriScale;
-				DOTween.Kill ("JellyEffect" + this.gameObject.name);
+				DOTween.Kill (this.transform);
 		}
 }

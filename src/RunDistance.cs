@@ -15,6 +15,10 @@ public class RunDistance : MonoBehaviour {
 		TargetIndex=0;
 	}
 	
+	void OnDisable () {
+		MonoSingletonBase<GameData>.Instance.RunDistanceEvent-=RunDistanceChange;
+	}
+	
 	private int GetTargetDistance()
 	{
 		if(TargetIndex<3)

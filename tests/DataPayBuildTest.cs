@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using PayBuild;
+using UnityEngine;
 using Xunit;
 
 public class DataPayBuildTest : GameTest
@@ -23,15 +24,18 @@ public class DataPayBuildTest : GameTest
     [Fact]
     public void ReplaceCopiesThePlatformsFilesAndFoldersAndBack()
     {
-        File.WriteAllText(Android + "res/stale.txt", "old");
+        Directory.Delete(Android + "res", true);
         PayBuildBuildConfigData data = PayBuildBuildConfigData.Instance;
+        // A Mac editor reads configs from the Assets folder; the rows' paths stay project-relative.
+        Application.platform = RuntimePlatform.OSXEditor;
         foreach (int id in new[] { 2, 1 })
         {
-            PayBuildFileReplace.Replace(data.GetConfigFile(id));
+            PayBuildFileReplace.Replace(data.GetConfigFile(id).Replace("Assets/", ""));
             string source = "Assets/PayBuild/Channel/" + data.GetChannel(id) + "/";
             Assert.Equal(File.ReadAllText(source + "channel.txt"), File.ReadAllText(Android + "channel.txt"));
             Assert.Equal(File.ReadAllText(source + "res/pay.txt"), File.ReadAllText(Android + "res/pay.txt"));
             Assert.Single(Directory.GetFiles(Android + "res"));
+            File.WriteAllText(Android + "res/stale.txt", "old");
         }
     }
 

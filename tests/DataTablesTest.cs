@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -46,6 +47,22 @@ public class DataTablesTest : GameTest
         PlayerData.Instance.AddLongGongZhiBaoShowedTimes(id, shown);
         PlayerPrefs.SetInt("TianDiMiZangShowedTimes_" + id, shown);
         Assert.Equal(expected, endGift ? LevelData.Instance.GetIsShowEndLevelGfit(id) : LevelData.Instance.GetIsShowLevelGift(id));
+    }
+
+    class BlankLineTable : IData
+    {
+        public BlankLineTable() => InitData("Data/BlankLineTable");
+        public string Name(int id) => GetProperty("Name", id);
+    }
+
+    [Fact]
+    public void BlankLinesAreSkippedWithoutLosingTheRowsAfterThem()
+    {
+        File.WriteAllText("Assets/Resources/Data/BlankLineTable.csv", "ID,Name\r\n1,a\r\n\r\n2,b\r\n3,c\r\n\r\n");
+        BlankLineTable table = new BlankLineTable();
+        File.Delete("Assets/Resources/Data/BlankLineTable.csv");
+        Assert.Equal(3, table.GetDataRow());
+        Assert.Equal("c", table.Name(3));
     }
 
     [Fact]

@@ -15,6 +15,7 @@ public abstract class GameTest
     {
         Host.Clear();
         QualitySetting.IsHighQuality = true;
+        Application.platform = RuntimePlatform.WindowsEditor;
         PlatformSetting.Instance.PlatformType = PlatformItemType.YiDong;
         CarrierBilling.BillingSdk.AnswerPaid = false;
     }

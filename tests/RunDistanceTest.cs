@@ -39,6 +39,20 @@ public class RunDistanceTest : GameTest
     }
 
     [Fact]
+    public void DisabledMilestoneTextNeitherCountsNorPilesUp()
+    {
+        EasyFontTextMesh text = Start("WuJin");
+        float speed = GameData.Instance.runSpeed;
+        text.gameObject.SetActive(false);
+        RunPast(500);
+        Assert.Equal(speed, GameData.Instance.runSpeed);
+        text.gameObject.SetActive(true);
+        RunPast(1000);
+        Assert.Equal("500m", text.text);
+        Assert.Equal(speed + 2, GameData.Instance.runSpeed);
+    }
+
+    [Fact]
     public void LevelRunShowsNoMilestone()
     {
         EasyFontTextMesh text = Start("XunBao");

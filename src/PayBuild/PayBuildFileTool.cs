@@ -26,7 +26,7 @@ namespace PayBuild
                 }
                 else if (Application.platform == RuntimePlatform.WindowsPlayer || Application.platform == RuntimePlatform.WindowsEditor)
                 {
-                    return Application.dataPath.Replace("Assets", string.Empty);
+                    return System.Text.RegularExpressions.Regex.Replace(Application.dataPath, "Assets$", string.Empty);
                 }
                 else
                 {
@@ -84,7 +84,7 @@ namespace PayBuild
 
         public static void DelectFile(string fileName)
         {
-            File.Delete(RootPath + fileName);
+            File.Delete(fileName);
         }
 
         /// <summary>
@@ -110,6 +110,8 @@ namespace PayBuild
         //递归删除文件夹目录及文件
         public static void DeleteFolder(string dir)
         {
+            if (!Directory.Exists(dir))
+                return;
             foreach (string directory in Directory.GetFileSystemEntries(dir))
             {
                 if (File.Exists(directory))

@@ -152,12 +152,12 @@ public static class DOTween
     }
 
     /// <summary>
-    /// Kills the tweens with that id; with complete they first jump to their end and call
+    /// Kills the tweens with that id or target; with complete they first jump to their end and call
     /// OnComplete.
     /// </summary>
     public static void Kill(object id, bool complete = false)
     {
-        foreach (Tweener t in tweens.FindAll(t => Equals(t.id, id)))
+        foreach (Tweener t in tweens.FindAll(t => Equals(t.id, id) || Equals(t.target, id)))
         {
             if (complete)
             {

@@ -77,7 +77,7 @@ public enum RuntimePlatform
 
 public static class Application
 {
-    public static RuntimePlatform platform => RuntimePlatform.WindowsEditor;
+    public static RuntimePlatform platform = RuntimePlatform.WindowsEditor;
 
     public static string dataPath => Directory.GetCurrentDirectory().Replace('\\', '/') + "/Assets";
 
