@@ -27,7 +27,7 @@ public class KeyConversionControl : UIBoxBase
     {
         if (KeyConversion == null)
         {
-            KeyConversion = Object.FindObjectOfType<tk2dUITextInput>() as tk2dUITextInput;
+            KeyConversion = Object.FindObjectOfType<tk2dUITextInput>();
         }
     }
 

@@ -86,10 +86,8 @@ public class LevelData: IData
     /// <param name="id">Identifier.</param>
     public int[] GetLevelTargetCountArr(int id)
     {
-        string arr = GetProperty("MissionStepNum", id);// "12|13|10"
         // The column holds '|'-separated counts, one per mission step, e.g. "12|13|10".
-        int[] strArr = ConvertTool.StringToAnyTypeArray<int>(arr, '|');
-        return strArr;
+        return ConvertTool.StringToAnyTypeArray<int>(GetProperty("MissionStepNum", id), '|');
     }  
 
     /// <summary>
@@ -99,14 +97,12 @@ public class LevelData: IData
     /// <param name="id">Identifier.</param>
     public string GetLevelTargetStr(int id)
     {
-        string target = string.Empty;
         int mission_id = GetMissionId(id);
         string img = MissionData.Instance.GetMissionIcon(mission_id);
         string missionDesc = MissionData.Instance.GetMissionDesc(mission_id);
         string missionInnerDesc = MissionData.Instance.GetMissionInnerDesc(mission_id);
         // The result is "icon:desc:innerDesc", so a ':' inside any part makes splitting ambiguous.
-        target += img + ":" + missionDesc + ":" + missionInnerDesc;
-        return target;
+        return img + ":" + missionDesc + ":" + missionInnerDesc;
     }
 
     /// <summary>

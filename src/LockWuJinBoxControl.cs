@@ -60,7 +60,7 @@ public class LockWuJinBoxControl : UIBoxBase
 	void HideCall()
 	{
 		// Runs only when the hide tween completes, so the slide-out stays visible.
-		gameObject.gameObject.SetActive(false);
+		gameObject.SetActive(false);
 	}
 	void ChallengeOnClick()
 	{

@@ -10,8 +10,7 @@ public class MustKillCheck : MonoBehaviour
         // Only colliders tagged Item are expected to carry an ItemBase.
         if (col.CompareTag("Item"))
         {
-            var temp = col.GetComponent<ItemBase>();
-            temp.MustKillEffect(PlayerController.Instance.curMustkill);
+            col.GetComponent<ItemBase>().MustKillEffect(PlayerController.Instance.curMustkill);
         }
     }
 }

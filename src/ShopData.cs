@@ -7,7 +7,7 @@ public class ShopData : IData
 {
 		private static ShopData instance;
 
-		private ShopData() :base()
+		private ShopData()
 		{
 				InitData ("Data/ShopData");
 		}

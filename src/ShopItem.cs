@@ -116,7 +116,7 @@ public class ShopItem : MonoBehaviour
 
 
 		BuyCountText.text = buyCounts;
-		GiftCountText.gameObject.SetActive(discountcont.CompareTo("0") == 0 ? false : true);
+		GiftCountText.gameObject.SetActive(discountcont.CompareTo("0") != 0);
 		GiftCountText.text = discountcont;
 
 		//如果图标名字是“0”代表不要图标，取消该图片

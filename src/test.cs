@@ -51,14 +51,14 @@ public class test : MonoBehaviour
 
 		// 1.2 seconds is just under the 1.3 second drop, so the effect plays at about the moment
 		// of impact.
-		yield return new WaitForSeconds(1f*1.2f);
+		yield return new WaitForSeconds(1.2f);
 		Par.gameObject.SetActive(true);
 		Par.Play();
 	}
 
 	void Effect()
 	{   
-	   HOTween.To(transform.transform,1f,new TweenParms().Prop("position",pos.position).Ease(EaseType.EaseInQuint));
-	   HOTween.To(transform.transform,1f,new TweenParms().Prop("localScale",Vector3.zero).Ease(EaseType.EaseInQuint));
+	   HOTween.To(transform,1f,new TweenParms().Prop("position",pos.position).Ease(EaseType.EaseInQuint));
+	   HOTween.To(transform,1f,new TweenParms().Prop("localScale",Vector3.zero).Ease(EaseType.EaseInQuint));
 	}
 }

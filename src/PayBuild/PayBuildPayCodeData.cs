@@ -73,14 +73,12 @@ namespace PayBuild
         /// </summary>
         public string GetPayCode(int ID)
         {
-            string result = GetProperty("PayCode", ID).ToString();
-            return result;
+            return GetProperty("PayCode", ID);
         }
 
         public string GetPayDes(int ID)
         {
-            string des = GetProperty("Des", ID).ToString();
-            return des;
+            return GetProperty("Des", ID);
 
         }
     }

@@ -31,14 +31,12 @@ namespace PayBuild
         }
         public string GetSource(int ID)
         {
-            string conpany = GetProperty("Source", ID);
-            return conpany;
+            return GetProperty("Source", ID);
         }
 
         public string GetDestination(int ID)
         {
-            string channel = GetProperty("Destination", ID);
-            return channel;
+            return GetProperty("Destination", ID);
         }
 
 
