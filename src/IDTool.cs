@@ -12,9 +12,9 @@ public class IDTool
 				return modelId % 100;
 		}
 
-		public static int GetModleKind(int modeId)
+		public static int GetModelKind(int modelId)
 		{
-				return modeId / 100;
+				return modelId / 100;
 		}
 
 		/// <summary>

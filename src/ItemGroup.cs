@@ -81,11 +81,11 @@ public class ItemGroup : MonoBehaviour {
         }
         for (int i = 0; i < itemArray.Length; i++)
         {
-            var temp = itemArray[i].Split('^');
-            item = itemPool.Spawn(temp[0], this.transform);
-            item.name = temp[0];
+            var itemInfo = itemArray[i].Split('^');
+            item = itemPool.Spawn(itemInfo[0], this.transform);
+            item.name = itemInfo[0];
             item.GetComponent<ItemBase>().Init();
-            item.localPosition = temp[1].StringToVector3('*');
+            item.localPosition = itemInfo[1].StringToVector3('*');
             itemList.Add(item);
             // Spawns one item per frame so the spawn cost is spread over several frames.
             yield return new WaitForEndOfFrame();
@@ -110,11 +110,11 @@ public class ItemGroup : MonoBehaviour {
             string[] dataArra = arraStr.StringToAnyTypeArray<string>('|');
             for (int iIndex = 0; iIndex < dataArra.Length; iIndex++)
             {
-                var temp = dataArra[iIndex].Split('^');
-                item = itemPool.Spawn(temp[0], this.transform);
-                item.name = temp[0];
+                var itemInfo = dataArra[iIndex].Split('^');
+                item = itemPool.Spawn(itemInfo[0], this.transform);
+                item.name = itemInfo[0];
                 item.GetComponent<ItemBase>().Init();
-                item.localPosition = pos + temp[1].StringToVector3('*');
+                item.localPosition = pos + itemInfo[1].StringToVector3('*');
                 itemList.Add(item);
             }
             pos += new Vector3(0, 0, length);

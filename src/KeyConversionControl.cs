@@ -136,13 +136,13 @@ public class KeyConversionControl : UIBoxBase
     void SureBtOnClick()
     {
         AudioManger.Instance.PlaySound(AudioManger.SoundName.ButtonClick);
-        string temp = KeyConversion.Text;
-        temp = temp.Replace("-", string.Empty);
-        temp = temp.Replace(" ", string.Empty);
-        temp = temp.ToLower();
-        for (int i = 0; i < temp.Length; i++)
+        string code = KeyConversion.Text;
+        code = code.Replace("-", string.Empty);
+        code = code.Replace(" ", string.Empty);
+        code = code.ToLower();
+        for (int i = 0; i < code.Length; i++)
         {
-            if (!CheckInputWordIsOK(temp[i]))
+            if (!CheckInputWordIsOK(code[i]))
             {
                 ShowDisableKeyHint();
                 Award.gameObject.SetActive(false);
@@ -151,15 +151,15 @@ public class KeyConversionControl : UIBoxBase
             }
         }
 
-        bool check = false;
-        bool check2 = true;
-        if (temp.Length == 14)
+        bool isCodeValid = false;
+        bool hasGotCodeType = true;
+        if (code.Length == 14)
         {
-            check = ExchangeCodeTool.CheckExchangeCode(temp);
-            check2 = ExchangeCodeTool.CheckPlayerHasGetOneTypeCode(temp);
+            isCodeValid = ExchangeCodeTool.CheckExchangeCode(code);
+            hasGotCodeType = ExchangeCodeTool.CheckPlayerHasGetOneTypeCode(code);
         }
 
-        if (!check || check2)
+        if (!isCodeValid || hasGotCodeType)
         {
             ShowDisableKeyHint();
             Award.gameObject.SetActive(false);
@@ -173,7 +173,7 @@ public class KeyConversionControl : UIBoxBase
             BlackBGControl.Instance.ShowBlackBG(29, 0.0f, 0.7f, EventLayer.Dialog);
             PlayerData.Instance.AddItemNum(PlayerData.ItemType.Coin, 5000);
             PlayerData.Instance.AddItemNum(PlayerData.ItemType.ProtectShield, 2);
-            PlayerData.Instance.AddExchangeCode(temp);
+            PlayerData.Instance.AddExchangeCode(code);
             PlayerData.Instance.SaveData();
         }
     }

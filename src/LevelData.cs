@@ -114,9 +114,9 @@ public class LevelData: IData
     {
         string levelDiaoLuo = string.Empty;
         //获得以 “|” 为分隔符的字符串
-        System.String levelDiaoluoeString = GetProperty("LevelDiaoluo", id);
+        System.String levelDiaoluoString = GetProperty("LevelDiaoluo", id);
         // An empty cell splits to one empty entry, and int.Parse then throws FormatException.
-        string[] levelDiaoluoArr = levelDiaoluoeString.Split('|');
+        string[] levelDiaoluoArr = levelDiaoluoString.Split('|');
         for (int i = 0; i < levelDiaoluoArr.Length; i++)
         {
             levelDiaoLuo += AwardData.Instance.GetName(int.Parse(levelDiaoluoArr[i])); //名字
@@ -190,21 +190,21 @@ public class LevelData: IData
         string[] obss0Arr = littleObsArr[0].Split('=');   // "类型=ID"
         // The first entry holds "type=ID" and yields two values, so the array is one longer than
         // the entry count. Example: "1=5|7|9" gives [1, 5, 7, 9].
-        int[] index = new int[littleObsArr.Length + 1];
-        for (int i = 0; i < index.Length; i++)
+        int[] ids = new int[littleObsArr.Length + 1];
+        for (int i = 0; i < ids.Length; i++)
         {
             if (i < 2)
             {
                 // A first entry without '=' throws IndexOutOfRangeException here; later entries
                 // must be plain integers or int.Parse throws.
-                index[i] = int.Parse(obss0Arr[i]);
+                ids[i] = int.Parse(obss0Arr[i]);
             }
             else
             {
-                index[i] = int.Parse(littleObsArr[i - 1]);
+                ids[i] = int.Parse(littleObsArr[i - 1]);
             }
         }
-        return index;
+        return ids;
     }
 
     /// <summary>
@@ -217,19 +217,19 @@ public class LevelData: IData
         string[] bigObsArr = GetProperty("BigObs", id).Split('|');
         string[] obss0Arr = bigObsArr[0].Split('=');    // "类型=ID"
         // Same layout as the little obstacles: "2=8|3" gives [2, 8, 3].
-        int[] index = new int[bigObsArr.Length + 1];
-        for (int i = 0; i < index.Length; i++)
+        int[] ids = new int[bigObsArr.Length + 1];
+        for (int i = 0; i < ids.Length; i++)
         {
             if (i < 2)
             {
-                index[i] = int.Parse(obss0Arr[i]);
+                ids[i] = int.Parse(obss0Arr[i]);
             }
             else
             {
-                index[i] = int.Parse(bigObsArr[i - 1]);
+                ids[i] = int.Parse(bigObsArr[i - 1]);
             }
         }
-        return index;
+        return ids;
     }
     
     

@@ -4,7 +4,7 @@ public class MustKillCheck : MonoBehaviour
 {
     private void OnTriggerEnter(Collider col)
     {
-        if (!PlayerController.Instance.IsMustKillong)
+        if (!PlayerController.Instance.IsMustKilling)
             return;
 
         // Only colliders tagged Item are expected to carry an ItemBase.

@@ -30,9 +30,9 @@ public class NewGuangZhiKuiZengGift : PropsBase
         }
         else
         {
-            var s1 =
+            var modelType =
                 SingletonBase<PayJsonData>.Instance.GetDaoJuModelType(PayJsonType.KuiZengGiftBag, CurLevel);
-            if (s1 == null)
+            if (modelType == null)
             {
                 HideObj();
                 SingletonBase<PlayerData>.Instance.AddLongGongZhiBaoShowedTimes(CurLevel, 0);
@@ -40,8 +40,8 @@ public class NewGuangZhiKuiZengGift : PropsBase
             else
             {
                 // Only the child whose name matches the model is shown. Any other name hides both.
-                BianShenGObj.SetActive(s1.CompareTo("BianShen") == 0);
-                ShenTongGObj.SetActive(s1.CompareTo("ShenTong") == 0);
+                BianShenGObj.SetActive(modelType.CompareTo("BianShen") == 0);
+                ShenTongGObj.SetActive(modelType.CompareTo("ShenTong") == 0);
             }
         }
     }

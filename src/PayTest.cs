@@ -21,13 +21,13 @@ public class PayTest : MonoBehaviour
     /// </summary>
     void OnMouseDown()
     {
-        PayBuildPayManage.Instance.Pay(PayID, PaySuccess);
+        PayBuildPayManage.Instance.Pay(PayID, PayCallBack);
     }
 
     /// <summary>
     /// Logs the result text followed by PayID.
     /// </summary>
-    public void PaySuccess(string Result)
+    public void PayCallBack(string Result)
     {
         Debug.Log("Pay " + Result + PayID);
     }

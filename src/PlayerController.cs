@@ -32,7 +32,7 @@ public class PlayerController : MonoSingletonBase<PlayerController>
     /// </summary>
     public float magnetRange = 10f;
     public bool isCanTouch;
-    public bool IsMustKillong;
+    public bool IsMustKilling;
     public MustKillKind curMustkill;
     public RoadPosition curRoadPosition;
     /// <summary>
@@ -44,7 +44,7 @@ public class PlayerController : MonoSingletonBase<PlayerController>
     {
         SetPlayerPostion(RoadPosition.Middle);
         isCanTouch = true;
-        IsMustKillong = false;
+        IsMustKilling = false;
         magnetTime = 0;
         MonoSingletonBase<GameData>.Instance.isStartRun = true;
     }

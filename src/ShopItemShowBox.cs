@@ -136,12 +136,12 @@ public class ShopItemShowBox : UIBoxBase {
 		GetBtText.text = buttonText;
 
 		//获取折扣文本
-		string giftIDStr = ShopData.Instance.GetDiscountText(itemID);
-		if (giftIDStr.CompareTo("0") == 0)
+		string discountText = ShopData.Instance.GetDiscountText(itemID);
+		if (discountText.CompareTo("0") == 0)
 		{
-			giftIDStr = string.Empty;
+			discountText = string.Empty;
 		}
-		AddCount.text = giftIDStr;
+		AddCount.text = discountText;
 		
 		//改变物品ICON
 		GiftType.SetSprite(ShopData.Instance.GetIconSpriteName(itemID));

@@ -14,11 +14,11 @@ public class SpeciaEvents : PropsBase
         if (LevelData.Instance.GetIsShowLevelGift(selectedLevel) &&
             !SingletonBase<PlayerData>.Instance.GetLongGongZhiBaoGetedState(selectedLevel))
         {
-            var s =
+            var modelType =
                 SingletonBase<PayJsonData>.Instance.GetDaoJuModelType(PayJsonType.KuiZengGiftBag, selectedLevel);
             // Touch is disabled and the runner moved to the middle road only when this level has a
             // gift-bag model.
-            if (s != null)
+            if (modelType != null)
             {
                 PlayerController.Instance.isCanTouch = false;
                 PlayerController.Instance.SetPlayerPostion(PlayerController.RoadPosition.Middle);

@@ -91,7 +91,7 @@ public class RunEffectsTest : GameTest
 
     [Theory]
     [InlineData("GetLevel", 1205, 5)]
-    [InlineData("GetModleKind", 1205, 12)]
+    [InlineData("GetModelKind", 1205, 12)]
     [InlineData("GetHPStep", 250.7f, 2)]
     [InlineData("GetAttackStep", 199.9f, 1)]
     [InlineData("GetProtectStep", 81f, 2)]

@@ -42,7 +42,7 @@ public class RunObstacleTest : GameTest
     [InlineData(true, "Player", false)]
     public void MustKillReachesOnlyItemsDuringMustKill(bool mustKill, string tag, bool reached)
     {
-        PlayerController.Instance.IsMustKillong = mustKill;
+        PlayerController.Instance.IsMustKilling = mustKill;
         PlayerController.Instance.curMustkill = PlayerController.MustKillKind.BaiGu;
         GameObject other = new GameObject("other") { tag = tag };
         Probe probe = other.AddComponent<Probe>();
