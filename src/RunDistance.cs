@@ -21,7 +21,7 @@ public class RunDistance : MonoBehaviour {
 	
 	private int GetTargetDistance()
 	{
-		if(TargetIndex<3)
+		if(TargetIndex<DistanceArray.Length)
 		{
 			return DistanceArray[TargetIndex];
 		}
