@@ -27,7 +27,7 @@ public class KeyConversionControl : UIBoxBase
     {
         if (KeyConversion == null)
         {
-            KeyConversion = Object.FindObjectOfType<tk2dUITextInput>();
+            KeyConversion = Object.FindObjectOfType<tk2dUITextInput>() as tk2dUITextInput;
         }
     }
 
@@ -136,13 +136,13 @@ public class KeyConversionControl : UIBoxBase
     void SureBtOnClick()
     {
         AudioManger.Instance.PlaySound(AudioManger.SoundName.ButtonClick);
-        string code = KeyConversion.Text;
-        code = code.Replace("-", string.Empty);
-        code = code.Replace(" ", string.Empty);
-        code = code.ToLower();
-        for (int i = 0; i < code.Length; i++)
+        string temp = KeyConversion.Text;
+        temp = temp.Replace("-", string.Empty);
+        temp = temp.Replace(" ", string.Empty);
+        temp = temp.ToLower();
+        for (int i = 0; i < temp.Length; i++)
         {
-            if (!CheckInputWordIsOK(code[i]))
+            if (!CheckInputWordIsOK(temp[i]))
             {
                 ShowDisableKeyHint();
                 Award.gameObject.SetActive(false);
@@ -151,15 +151,15 @@ public class KeyConversionControl : UIBoxBase
             }
         }
 
-        bool isCodeValid = false;
-        bool hasGotCodeType = true;
-        if (code.Length == 14)
+        bool check = false;
+        bool check2 = true;
+        if (temp.Length == 14)
         {
-            isCodeValid = ExchangeCodeTool.CheckExchangeCode(code);
-            hasGotCodeType = ExchangeCodeTool.CheckPlayerHasGetOneTypeCode(code);
+            check = ExchangeCodeTool.CheckExchangeCode(temp);
+            check2 = ExchangeCodeTool.CheckPlayerHasGetOneTypeCode(temp);
         }
 
-        if (!isCodeValid || hasGotCodeType)
+        if (!check || check2)
         {
             ShowDisableKeyHint();
             Award.gameObject.SetActive(false);
@@ -173,7 +173,7 @@ public class KeyConversionControl : UIBoxBase
             BlackBGControl.Instance.ShowBlackBG(29, 0.0f, 0.7f, EventLayer.Dialog);
             PlayerData.Instance.AddItemNum(PlayerData.ItemType.Coin, 5000);
             PlayerData.Instance.AddItemNum(PlayerData.ItemType.ProtectShield, 2);
-            PlayerData.Instance.AddExchangeCode(code);
+            PlayerData.Instance.AddExchangeCode(temp);
             PlayerData.Instance.SaveData();
         }
     }

@@ -21,13 +21,13 @@ public class PayTest : MonoBehaviour
     /// </summary>
     void OnMouseDown()
     {
-        PayBuildPayManage.Instance.Pay(PayID, PayCallBack);
+        PayBuildPayManage.Instance.Pay(PayID, PaySuccess);
     }
 
     /// <summary>
     /// Logs the result text followed by PayID.
     /// </summary>
-    public void PayCallBack(string Result)
+    public void PaySuccess(string Result)
     {
         Debug.Log("Pay " + Result + PayID);
     }

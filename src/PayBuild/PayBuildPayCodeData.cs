@@ -73,12 +73,14 @@ namespace PayBuild
         /// </summary>
         public string GetPayCode(int ID)
         {
-            return GetProperty("PayCode", ID);
+            string result = GetProperty("PayCode", ID).ToString();
+            return result;
         }
 
         public string GetPayDes(int ID)
         {
-            return GetProperty("Des", ID);
+            string des = GetProperty("Des", ID).ToString();
+            return des;
 
         }
     }
