@@ -1,6 +1,6 @@
 /// <summary>
-/// Shown when the game comes back from the background mid-run: the run stays paused until it is
-/// closed.
+/// Shown when the game comes back from the background mid-run, after GameController paused the
+/// run: closing it resumes the run.
 /// </summary>
 public class GameResumeBox : UIBoxBase
 {
@@ -13,7 +13,6 @@ public class GameResumeBox : UIBoxBase
 
     public override void Show()
     {
-        MonoSingletonBase<GameData>.Instance.IsPause = true;
         gameObject.SetActive(true);
     }
 
