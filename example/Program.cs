@@ -1,5 +1,6 @@
 using System.Linq;
 using UnityEngine;
+using static Scene;
 
 /// <summary>
 /// The start: plays a few seconds of the game scene as Unity would, touching items and leaving a
@@ -7,11 +8,9 @@ using UnityEngine;
 /// </summary>
 public static class Program
 {
-    const float Frame = 1f / 30f;
-
     public static void Main()
     {
-        GameController controller = Scene.Build();
+        GameController controller = Build();
         Play(2f);
         Debug.Log("Fog " + RenderSettings.fogStartDistance + " to " + RenderSettings.fogEndDistance);
 
@@ -37,13 +36,5 @@ public static class Program
         Debug.Log("Run: distance " + data.runDistance.ToString("F1") + " m, coins " + data.CollectCoin + ", score " + data.ScoreCount
             + ", groups on the road " + CreateItemGroupManage.Instance.itemGroupList.Count
             + " up to z " + CreateItemGroupManage.Instance.nextGroupPosZ);
-    }
-
-    static void Play(float seconds)
-    {
-        for (float t = 0; t < seconds - 1e-4f; t += Frame)
-        {
-            Host.PlayFrame(Frame);
-        }
     }
 }

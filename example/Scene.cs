@@ -6,10 +6,16 @@ using UnityEngine;
 
 /// <summary>
 /// Unity's part for the game scene: builds the objects the scene holds, as the engine would load
-/// them, with no scene file. GameController starts the game on the first played frame.
+/// them, with no scene file, and plays it. GameController starts the game on the first played
+/// frame.
 /// </summary>
 public static class Scene
 {
+    /// <summary>
+    /// The length of a played frame.
+    /// </summary>
+    public const float Frame = 1f / 30f;
+
     /// <summary>
     /// The item each prefab of the shipped item groups stands for.
     /// </summary>
@@ -111,6 +117,17 @@ public static class Scene
             {
                 field.SetValue(script, new[] { Child(script.gameObject, field.Name).AddComponent<ParticleSystem>() });
             }
+        }
+    }
+
+    /// <summary>
+    /// Plays frames of Frame length for that many seconds.
+    /// </summary>
+    public static void Play(float seconds)
+    {
+        for (float t = 0; t < seconds - 1e-4f; t += Frame)
+        {
+            Host.PlayFrame(Frame);
         }
     }
 

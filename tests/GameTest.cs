@@ -9,8 +9,6 @@ using Xunit;
 /// </summary>
 public abstract class GameTest
 {
-    protected const float Frame = 1f / 30f;
-
     protected GameTest()
     {
         Host.Clear();
@@ -18,13 +16,5 @@ public abstract class GameTest
         Application.platform = RuntimePlatform.WindowsEditor;
         PlatformSetting.Instance.PlatformType = PlatformItemType.YiDong;
         CarrierBilling.BillingSdk.AnswerPaid = false;
-    }
-
-    protected static void Play(float seconds)
-    {
-        for (float t = 0; t < seconds - 1e-4f; t += Frame)
-        {
-            Host.PlayFrame(Frame);
-        }
     }
 }
